@@ -1,5 +1,5 @@
 using UnityEngine;
-using CrossPlatformInput;
+using static CrossPlatformInput;
 
 /// <summary>
 /// Base for on-screen buttons backed by a VirtualButton covering a screen rect.

@@ -163,7 +163,7 @@ public class CityTaskScript : MonoBehaviour
 	public void TaskOut ()
 	{
 		
-		
+		LevelMissionpage.mee.gameObject.SetActive (false);
 		
 	}
 

@@ -269,9 +269,6 @@ public class DinoCollider : MonoBehaviour
             AddSound(Obj.gameObject, Sound_Tree[UnityEngine.Random.Range(0, 3)].GetComponent<AudioSource>().clip);
             Count_Tree++;
             ScoreInGame = ScoreInGame + 10;
-            // The floating "+10" is spawned twice for a palm tree, although the score itself only
-            // rises by 10.
-            Text_Up.myScript.TextUpClone2(10, Obj.transform.position);
             Text_Up.myScript.TextUpClone2(10, Obj.transform.position);
             if (CityTaskScript.myScript.Count_Tree > 0)
             {
@@ -332,10 +329,6 @@ public class DinoCollider : MonoBehaviour
             Text_Up.myScript.TextUpClone2(50, Obj.transform.position);
             AddSound(Obj.gameObject, Sound_Tree[UnityEngine.Random.Range(0, 3)].GetComponent<AudioSource>().clip);
 
-            // For a fat tree the force is applied before the goal count is updated. TargetCheck
-            // therefore runs with TargetCountDone not yet incremented for this hit, and the
-            // on-screen target lags by one until the next hit.
-            ForceObj(75, Obj.gameObject);
             if (CityTaskScript.myScript.Count_Tree > 0)
             {
                 if (Count_Tree <= CityTaskScript.myScript.Count_Tree)
@@ -345,6 +338,7 @@ public class DinoCollider : MonoBehaviour
                     Count_Tree, CityTaskScript.myScript.Count_Tree, treeData);
                 }
             }
+            ForceObj(75, Obj.gameObject);
         }
         #endregion
 
@@ -687,10 +681,6 @@ public class DinoCollider : MonoBehaviour
             BloodClone.transform.parent = Obj.gameObject.transform;
             BloodClone.transform.localPosition = Vector3.zero;
             BloodClone.gameObject.SetActive(true);
-            // The person is pushed and then hidden at once by _remove. Count_People is incremented
-            // after this call, so TargetCheck inside ForceObj misses this hit until the next one.
-            ForceObj(80, Obj.gameObject, true, false);
-
             Count_People++;
             if (CityTaskScript.myScript.Count_People > 0)
             {
@@ -701,6 +691,8 @@ public class DinoCollider : MonoBehaviour
                         Count_People, CityTaskScript.myScript.Count_People, peopleData);
                 }
             }
+            // The person is pushed and then hidden at once by _remove.
+            ForceObj(80, Obj.gameObject, true, false);
 
 
         }

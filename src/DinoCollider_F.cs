@@ -69,18 +69,8 @@ public class DinoCollider_F : MonoBehaviour
 	#region Collision Detection
 	void OnCollisionEnter (Collision Obj)
 	{               
-		// DinoChild1 is retagged here, so the later DinoChild1 block never matches on the same
-		// hit.
-		if (Obj.gameObject.tag == "DinoChild1")
-		{
-			if (Obj.gameObject.GetComponent <Rigidbody> () == null) {
-				ForceObj (50, Obj.gameObject);
-			}
-			// Each block retags its object to "SecondHit", so one collision is scored by at most
-			// one block and later hits on it are not scored.
-			Obj.gameObject.tag = "SecondHit";
-		}
-		
+		// Each block retags its object to "SecondHit", so one collision is scored by at most
+		// one block and later hits on it are not scored.
 		if (Obj.gameObject.tag == "Tree" )
 		{
 			// A tree with a Rigidbody already has been hit, so it is not scored again.
@@ -301,7 +291,6 @@ public class DinoCollider_F : MonoBehaviour
 
 		if (Obj.gameObject.tag == "DinoChild1")
 		{
-				// Unreachable, because the first DinoChild1 block already retagged the object.
 				if (Obj.gameObject.GetComponent <Rigidbody> () == null) {
 
 					ScoreInGame += 500;

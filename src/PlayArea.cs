@@ -183,7 +183,7 @@ public class PlayArea : MonoBehaviour {
     }
 
 
-	void PauseOut(){
+	public void PauseOut(){
 
         Time.timeScale = 1;
 		PausePage.SetActive(false);

@@ -158,6 +158,14 @@ public class TanksAi : MonoBehaviour
 			}
 		}
 	}
+    void shotNow()
+    {
+        if (DinoVisible && !IsBlasted)
+        {
+            fireEffect.Play();
+            Dino_Obj.mee.DinoMainHealth -= DamagePercent;
+        }
+    }
     List<Vector3> aipathCurvePoints = new List<Vector3>();
 	public int force_obj = 50;
 
