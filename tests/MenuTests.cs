@@ -1,7 +1,6 @@
 // The menu scene's jobs, played through the example host's menu as a player would.
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -20,12 +19,6 @@ public class MenuTests : Play
 	static bool Shown(string name) => GameObject.Find(name);
 
 	/// <summary>A scene object that may be hidden, which GameObject.Find does not reach.</summary>
-	static GameObject SceneObject(string name)
-	{
-		var all = (List<GameObject>)typeof(Engine).GetField("Objects", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-		return all.Find(g => g.name == name);
-	}
-
 	static Transform LevelButton(int n) => Levelselection2019.Myscript.Levels[n - 1].transform;
 
 	static void OpenLevelPage()
@@ -82,7 +75,7 @@ public class MenuTests : Play
 		Assert.True(Shown("StorePage"));
 		Assert.False(Shown("MenuPage"));
 
-		var popup = SceneObject("NoCashPop");
+		var popup = Engine.Named("NoCashPop");
 		for (int close = 1; close <= 3; close++)
 		{
 			popup.SetActive(true);
@@ -386,7 +379,7 @@ public class MenuTests : Play
 		// Leaving the dino page by Upg_BackBtn shows the menu while it stays on the stack's top.
 		Click("MenuPlay");
 		Click("Upg_BackBtn");
-		var popup = SceneObject("NoCashPop");
+		var popup = Engine.Named("NoCashPop");
 		popup.SetActive(true);
 		Host.Run(1);
 		// The menu has a Store_btn too, so the popup's own (its first child) is pressed.

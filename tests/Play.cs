@@ -28,7 +28,11 @@ public abstract class Play : IDisposable
 		if (PlayerPrefs.GetInt(MyGameprefs.UnLckLevels1) < n) PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1, n);
 		Host.Press("MenuPlay");
 		Host.Run(1);
-		for (int i = 0; i < dino; i++) Host.Press("NextDino");
+		for (int i = 0; i < dino; i++)
+		{
+			Host.Press("NextDino");
+			Host.Run(1);
+		}
 		Host.Press("PlayBtn");
 		Host.Run(1);
 		if (n > 6) Host.Press("NextLevel");

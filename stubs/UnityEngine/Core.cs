@@ -246,6 +246,9 @@ namespace UnityEngine
 		public static readonly List<Exception> Errors = new List<Exception>();
 		public static bool Echo = true;
 
+		/// <summary>Any object by name, shown or hidden, for the host.</summary>
+		public static GameObject Named(string name) => Objects.Find(g => g.name == name);
+
 		public static void RegisterScene(string name, Action build) => scenes[name] = build;
 		public static bool HasScene(string name) => name != null && scenes.ContainsKey(name);
 
