@@ -121,7 +121,10 @@ namespace UnityEngine
 		public static void IgnoreCollision(Collider a, Collider b) { ignored.Add((a, b)); ignored.Add((b, a)); }
 		internal static bool Ignores(Collider a, Collider b) => a != null && b != null && ignored.Contains((a, b));
 
-		/// <summary>The nearest active object with an enabled collider lying within half its largest scale of the ray.</summary>
+		/// <summary>
+		/// The first active object with an enabled collider that the ray enters, each collider taken as a
+		/// sphere of half its largest scale, so an outer collider is hit before one it encloses.
+		/// </summary>
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
 		{
 			hit = default;
@@ -131,10 +134,12 @@ namespace UnityEngine
 				if (!c.enabled) continue;
 				Vector3 p = c.transform.position, s = c.transform.lossyScale;
 				float along = Vector3.Dot(p - ray.origin, ray.direction);
-				float off = (ray.origin + ray.direction * along - p).magnitude;
-				if (along < 0 || along > maxDistance || along >= best || off > Math.Max(s.x, Math.Max(s.y, s.z)) / 2) continue;
-				best = along;
-				hit = new RaycastHit { transform = c.transform, collider = c, distance = along };
+				float off = (ray.origin + ray.direction * along - p).magnitude, r = Math.Max(s.x, Math.Max(s.y, s.z)) / 2;
+				if (along < 0 || off > r) continue;
+				float enter = Math.Max(0f, along - (float)Math.Sqrt(r * r - off * off));
+				if (enter > maxDistance || enter >= best) continue;
+				best = enter;
+				hit = new RaycastHit { transform = c.transform, collider = c, distance = enter };
 			}
 			return best < float.MaxValue;
 		}
