@@ -73,6 +73,7 @@ public static class Host
 	public static void Drag(float dx, float dy)
 	{
 		Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+		Frame();
 		Input.SetMouseButton(0, true);
 		Frame();
 		for (int i = 0; i < 10; i++)

@@ -11,8 +11,6 @@ public class ForestTests : Play
 
 	public ForestTests()
 	{
-		// Engine.Reset leaves an earlier test's components undestroyed, and Host.Hit prefers the city rig.
-		DinoController.myScript = null;
 		Engine.LoadScene("Forest_Final");
 		Host.Frame();
 	}

@@ -331,9 +331,6 @@ public class GamePlayTests : Play
 		PlayLevel(1);
 		var map = Object.FindObjectsOfType(typeof(SwipeHandler)).Cast<SwipeHandler>().Single();
 		var start = map.bigMapView.transform.position;
-		// The pointer first rests where the drag starts, so the press itself moves nothing.
-		Input.mousePosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
-		Host.Frame();
 		Host.Drag(100, 50);
 		Near(start + new Vector3(-200, 0, -100), map.bigMapView.transform.position);
 

@@ -270,7 +270,11 @@ namespace UnityEngine
 		/// <summary>Forgets every object, the kept ones too, and resets time and input.</summary>
 		public static void Reset()
 		{
-			foreach (var g in Objects.ToArray()) g.destroyed = true;
+			foreach (var g in Objects.ToArray())
+			{
+				g.destroyed = true;
+				foreach (var c in g.components) c.destroyed = true;
+			}
 			Objects.Clear(); kept.Clear(); destroys.Clear(); Log.Clear(); Errors.Clear();
 			pendingScene = null;
 			Time.timeScale = 1f; Time.time = 0f;
