@@ -46,8 +46,9 @@ public class GameTimerHandler : MonoBehaviour {
 		} else if (Dino_Obj.mee.DinoMainHealth <= 0) {
 			Is_LevelOver = true;
 			Is_LevelFail = true;
-			DinoController.myScript.Deathdino ();
+			// After LevelFailIn, whose MakeIdle would otherwise replace the Death state.
 			PlayArea.mYScript.LevelFailIn ();
+			DinoController.myScript.Deathdino ();
 		}
 
 		if (Timer_txt) {

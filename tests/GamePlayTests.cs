@@ -485,6 +485,7 @@ public class GamePlayTests : Play
 		Host.Frame();
 		Assert.True(Shown("FailPopup"));
 		Assert.True(DinoController.myScript.Playerdead);
+		Assert.Equal(Dino_Obj.DinoState.Death, Dino_Obj.mee.dinoState);
 		Assert.Equal(0, PlayArea.mYScript.Sound_TimeUp.GetComponent<AudioSource>().playCount);
 		var at = Rig.position;
 		Host.Hold(new[] { KeyCode.UpArrow }, 1);
