@@ -23,11 +23,9 @@ public static class CrossPlatformInput
 	public class VirtualButton
 	{
 		public string name { get; }
-		public bool matchWithInputManager { get; }
 		public VirtualButton(string name, bool pairWithInputManager)
 		{
 			this.name = name;
-			matchWithInputManager = pairWithInputManager;
 			buttons[name] = this;
 		}
 		public void Remove() => buttons.Remove(name);

@@ -8,7 +8,6 @@ public class iTween : MonoBehaviour
 {
 	public enum EaseType { easeOutQuad }
 
-	Hashtable args;
 	float delay, duration, elapsed;
 	Action<float> apply;
 
@@ -51,7 +50,6 @@ public class iTween : MonoBehaviour
 	static void Launch(GameObject target, Hashtable args, Action<float> apply)
 	{
 		var tween = target.AddComponent<iTween>();
-		tween.args = args;
 		tween.apply = apply;
 		tween.delay = args.Contains("delay") ? Convert.ToSingle(args["delay"]) : 0f;
 		tween.duration = args.Contains("time") ? Convert.ToSingle(args["time"]) : 1f;

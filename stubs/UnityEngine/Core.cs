@@ -145,7 +145,6 @@ namespace UnityEngine
 		}
 		public void CancelInvoke() => invokes.Clear();
 		public void CancelInvoke(string methodName) => invokes.RemoveAll(i => i.method == methodName);
-		public bool IsInvoking(string methodName) => invokes.Any(i => i.method == methodName);
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
@@ -223,7 +222,6 @@ namespace UnityEngine
 			position += relativeTo == Space.World ? translation : TransformDirection(translation);
 		public void Rotate(Vector3 eulers) => localRotation = localRotation * Quaternion.Euler(eulers);
 		public void LookAt(Vector3 worldPosition) => rotation = Quaternion.LookRotation(worldPosition - position);
-		public void LookAt(Transform target) => LookAt(target.position);
 	}
 
 	/// <summary>
@@ -427,14 +425,8 @@ namespace UnityEngine
 					foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 						if (f.GetValue(c) is Object o && map.TryGetValue(o, out var mapped)) f.SetValue(c, mapped);
 			}
-			if (copy.activeInHierarchy) Wake(copy);
+			if (copy.activeInHierarchy) ActivationChanged(copy, true);
 			return original is GameObject ? copy : map[original];
-		}
-
-		static void Wake(GameObject g)
-		{
-			foreach (var c in g.components.ToArray()) Woken(c);
-			foreach (Transform child in g.transform) if (child.gameObject.activeSelf) Wake(child.gameObject);
 		}
 
 		static GameObject CopyTree(GameObject src, Transform parent, Dictionary<Object, Object> map)

@@ -192,7 +192,5 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Transform transform { get; internal set; }
-		public Collider collider { get; internal set; }
-		public float distance { get; internal set; }
 	}
 }

@@ -14,7 +14,7 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 	}
 
-	public enum KeyCode { None, Space, UpArrow, DownArrow, LeftArrow, RightArrow, Escape, Return }
+	public enum KeyCode { None, Space, UpArrow, DownArrow, LeftArrow, RightArrow }
 
 	/// <summary>Input whose keys, mouse and axes the host sets before each frame.</summary>
 	public static class Input
@@ -35,7 +35,6 @@ namespace UnityEngine
 
 		public static bool GetKey(KeyCode key) => keys.Contains(key);
 		public static bool GetKeyDown(KeyCode key) => keys.Contains(key) && !lastKeys.Contains(key);
-		public static bool GetKeyUp(KeyCode key) => !keys.Contains(key) && lastKeys.Contains(key);
 		public static bool GetMouseButton(int button) => mouse[button];
 		public static bool GetMouseButtonDown(int button) => mouse[button] && !lastMouse[button];
 		public static bool GetMouseButtonUp(int button) => !mouse[button] && lastMouse[button];
@@ -139,7 +138,7 @@ namespace UnityEngine
 				float enter = Math.Max(0f, along - (float)Math.Sqrt(r * r - off * off));
 				if (enter > maxDistance || enter >= best) continue;
 				best = enter;
-				hit = new RaycastHit { transform = c.transform, collider = c, distance = enter };
+				hit = new RaycastHit { transform = c.transform };
 			}
 			return best < float.MaxValue;
 		}
@@ -154,7 +153,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; }
 		public Transform transform => gameObject.transform;
 		public Rigidbody rigidbody => gameObject.GetComponent<Rigidbody>();
-		public Collider collider => gameObject.GetComponent<Collider>();
 	}
 
 	/// <summary>A force changes a velocity that moves the object each frame.</summary>
@@ -193,7 +191,6 @@ namespace UnityEngine
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		public string playing;
 		public void CrossFade(string animation, float fadeLength = 0.3f) => playing = animation;
-		public bool IsPlaying(string name) => playing == name;
 		public AnimationState this[string name] => states.TryGetValue(name, out var s) ? s : states[name] = new AnimationState();
 	}
 
