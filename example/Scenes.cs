@@ -53,6 +53,14 @@ public static class Scenes
 		return g;
 	}
 
+	/// <summary>Fills the owner's named GameObject fields with sound objects of the same names.</summary>
+	static void Sounds(object owner, params string[] fields)
+	{
+		foreach (var name in fields) owner.GetType().GetField(name).SetValue(owner, Sound(name));
+	}
+
+	static readonly string[] SmashSounds = { "Sound_HumanSmash", "Sound_Finish", "Sound_Hits", "Sound_Human", "Sound_Car" };
+
 	static GameObject[] Many(int n, Func<int, GameObject> make)
 	{
 		var list = new GameObject[n];
@@ -223,8 +231,7 @@ public static class Scenes
 			Label("MissionText", row);
 			return row;
 		});
-		foreach (var name in new[] { "Sound_TimeUp", "Sound_LevelComp", "Sound_LevelComp2", "Sound_LevelFail", "Sound_LevelFail2" })
-			typeof(PlayArea).GetField(name).SetValue(area, Sound(name));
+		Sounds(area, "Sound_TimeUp", "Sound_LevelComp", "Sound_LevelComp2", "Sound_LevelFail", "Sound_LevelFail2");
 
 		var task = Obj("MissionsTask", null, true, typeof(CityTaskScript)).GetComponent<CityTaskScript>();
 		area.MissionsTask = task.gameObject;
@@ -286,8 +293,7 @@ public static class Scenes
 		var smash = rig.GetComponent<DinoCollider>();
 		smash.Text_ScoreInGame = Label("Damage", hud);
 		smash.BloodPart = Obj("Blood", null, false);
-		foreach (var name in new[] { "Sound_HumanSmash", "Sound_Finish", "Sound_Hits", "Sound_Human", "Sound_Car" })
-			typeof(DinoCollider).GetField(name).SetValue(smash, Sound(name));
+		Sounds(smash, SmashSounds);
 		smash.Sound_Tree = Many(3, i => Sound("Sound_Tree"));
 
 		var cams = Obj("CamBtn", hud, true, typeof(Button), typeof(CamScript));
@@ -358,7 +364,6 @@ public static class Scenes
 		var smash = rig.GetComponent<DinoCollider_F>();
 		smash.Text_ScoreInGame = Obj<GUIText>("Score");
 		smash.BloodPart = Obj("Blood", null, false);
-		foreach (var name in new[] { "Sound_HumanSmash", "Sound_Finish", "Sound_Hits", "Sound_Human", "Sound_Car" })
-			typeof(DinoCollider_F).GetField(name).SetValue(smash, Sound(name));
+		Sounds(smash, SmashSounds);
 	}
 }

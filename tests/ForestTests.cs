@@ -15,9 +15,6 @@ public class ForestTests : Play
 		Host.Frame();
 	}
 
-	static void Near(Vector3 expected, Vector3 actual, float tolerance) =>
-		Assert.True((expected - actual).magnitude <= tolerance, "expected " + expected + ", got " + actual);
-
 	// F1
 	[Fact]
 	public void StickAndKeysWalkRunBackUpTurnAndJump()

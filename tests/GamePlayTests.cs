@@ -13,10 +13,7 @@ public class GamePlayTests : Play
 	static string Target => PlayArea.mYScript.Text_TargetCount.text;
 	static Text RowText(int i) => GamePlayScript.mee.MissionsObj_ui[i].transform.GetChild(0).GetComponent<Text>();
 	static int AnimCount => Dino_Obj.mee.GetComponent<Animator>().GetInteger("AnimCount");
-	static bool Shown(string name) => GameObject.Find(name) != null;
 	static int Floating(string text) => Object.FindObjectsOfType(typeof(Text)).Cast<Text>().Count(t => t.name == "TextUp" && t.text == text);
-	static void Near(Vector3 expected, Vector3 actual, float tolerance = 0.05f) =>
-		Assert.True((expected - actual).magnitude <= tolerance, "expected " + expected + ", got " + actual);
 
 	static void Holding(KeyCode key, float seconds)
 	{

@@ -16,7 +16,6 @@ public class MenuTests : Play
 		Assert.Null(Host.Press(button));
 	}
 
-	static bool Shown(string name) => GameObject.Find(name);
 
 	/// <summary>A scene object that may be hidden, which GameObject.Find does not reach.</summary>
 	static Transform LevelButton(int n) => Levelselection2019.Myscript.Levels[n - 1].transform;

@@ -49,5 +49,10 @@ public abstract class Play : IDisposable
 		Assert.Null(Host.Press("StartGame"));
 	}
 
+	protected static bool Shown(string name) => GameObject.Find(name);
+
+	protected static void Near(Vector3 expected, Vector3 actual, float tolerance = 0.05f) =>
+		Assert.True((expected - actual).magnitude <= tolerance, "expected " + expected + ", got " + actual);
+
 	public void Dispose() => Engine.Echo = true;
 }
