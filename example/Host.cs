@@ -116,8 +116,27 @@ public static class Host
 	public static string Pages() => string.Join(", ", Object.FindObjectsOfType(typeof(GameObject)).Select(o => o.name)
 		.Where(n => n.EndsWith("Page") || n.EndsWith("Pop") || n.EndsWith("Popup")).Distinct());
 
-	public static string Texts() => string.Join("\n", Object.FindObjectsOfType(typeof(Text)).Cast<Text>()
-		.Where(t => t.text != "").Select(t => t.transform.parent ? t.transform.parent.name + "/" + t.name + ": " + t.text : t.name + ": " + t.text));
+	public static string Texts() => string.Join("\n", Object.FindObjectsOfType(typeof(Text)).Cast<Text>().Select(t => (t.transform, t.text))
+		.Concat(Object.FindObjectsOfType(typeof(GUIText)).Cast<GUIText>().Select(t => (t.transform, t.text)))
+		.Where(t => t.text != "").Select(t => t.transform.parent ? t.transform.parent.name + "/" + t.transform.name + ": " + t.text : t.transform.name + ": " + t.text));
+
+	/// <summary>Where the first object of the name is and what state it is in; null when there is none.</summary>
+	public static string Show(string name)
+	{
+		var g = Engine.Named(name);
+		if (!g) return null;
+		var t = g.transform;
+		string s = name + ": " + (g.activeInHierarchy ? "shown" : "hidden") + ", position " + t.position + ", rotation " + t.eulerAngles + ", scale " + t.localScale;
+		var animator = g.GetComponent<Animator>();
+		if (animator) s += ", AnimCount " + animator.GetInteger("AnimCount") + ", triggers [" + string.Join(" ", animator.triggers) + "]";
+		var animation = g.GetComponent<Animation>();
+		if (animation) s += ", clip " + animation.playing;
+		var camera = g.GetComponent<Camera>();
+		if (camera) s += ", orthographicSize " + camera.orthographicSize;
+		var body = g.GetComponent<Rigidbody>();
+		if (body) s += ", velocity " + body.velocity;
+		return s;
+	}
 
 	public static string Prefs() => string.Join("\n", PlayerPrefs.All.Select(p => p.Key + " = " + p.Value));
 }

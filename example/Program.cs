@@ -7,7 +7,7 @@ using UnityEngine;
 
 static class Program
 {
-	const string Help = "commands: load <scene> | press <button> | level <n> | hold <up|down|left|right|space>[+key...] <seconds> | stick <x> <y> <seconds> | drag <dx> <dy> | hit <tag> | wait <seconds> | show pages|texts|prefs | quit";
+	const string Help = "commands: load <scene> | press <button> | level <n> | hold <up|down|left|right|space>[+key...] <seconds> | stick <x> <y> <seconds> | drag <dx> <dy> | hit <tag> | wait <seconds> | show pages|texts|prefs|<name> | quit";
 
 	static void Main(string[] args)
 	{
@@ -52,7 +52,8 @@ static class Program
 				if (w[1] == "pages") Console.WriteLine(Host.Pages());
 				else if (w[1] == "texts") Console.WriteLine(Host.Texts());
 				else if (w[1] == "prefs") Console.WriteLine(Host.Prefs());
-				else return "show pages, texts or prefs";
+				else if (Host.Show(w[1]) is string state) Console.WriteLine(state);
+				else return "show pages, texts, prefs or the name of an object; no object '" + w[1] + "'";
 				return null;
 			default: return Help;
 		}

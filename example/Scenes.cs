@@ -290,6 +290,7 @@ public static class Scenes
 		player.allpeoples = Obj("Peoples", null, false);
 		player.dinooss = new Vector3[20];
 		for (int i = 0; i < 20; i++) player.dinooss[i] = new Vector3(i * 1000, 0, 0);
+		Btn("JumpBtn", hud, g => player.JumpFromButton());
 		var smash = rig.GetComponent<DinoCollider>();
 		smash.Text_ScoreInGame = Label("Damage", hud);
 		smash.BloodPart = Obj("Blood", null, false);
@@ -361,6 +362,7 @@ public static class Scenes
 		var player = rig.GetComponent<DinoCtrl_F>();
 		player.MyDino = new[] { Obj("Dino", rig, false, typeof(Animation), typeof(BoxCollider)) };
 		player.Sound_FootStep = Sound("Sound_FootStep", rig);
+		Btn("JumpBtn", null, g => player.JumpFromButton());
 		var smash = rig.GetComponent<DinoCollider_F>();
 		smash.Text_ScoreInGame = Obj<GUIText>("Score");
 		smash.BloodPart = Obj("Blood", null, false);

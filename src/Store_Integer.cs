@@ -15,6 +15,8 @@ public class Store_Integer : MonoBehaviour {
     public static Store_Integer mee;
     void Start () {
         mee = this;
+        checkLocks ();
+        checkLocks2 ();
     }
     void GetPrices()
     {

@@ -93,8 +93,7 @@ public class GamePlayTests : Play
 		Release(KeyCode.Space);
 		// The on-screen button is tapped: the pointer is down for that frame.
 		Input.SetMouseButton(0, true);
-		DinoController.myScript.JumpFromButton();
-		Host.Frame();
+		Assert.Null(Host.Press("JumpBtn"));
 		Assert.Equal((int)Dino_Obj.DinoState.Attack, AnimCount);
 		Input.SetMouseButton(0, false);
 		Assert.Empty(Engine.Errors);

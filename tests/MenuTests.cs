@@ -187,25 +187,21 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void StoreLockChecksHideOffersForWhatIsUnlocked()
+	public void StoreHidesOffersForWhatIsAlreadyUnlocked()
 	{
+		PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1, 20);
 		Click("Store_btn");
 		var store = Store_Integer.mee;
 		GameObject levels = store.UnlockLevelsBtn, dinos = store.UnlockDinoBtn, all = store.price_txt[3].transform.parent.gameObject;
-		PlayerPrefs.SetInt(MyGameprefs.UnLckLevels1, 20);
-		for (int n = 2; n <= 9; n++) PlayerPrefs.SetString("dino" + n, "true");
-		store.checkLocks();
 		Assert.False(levels.activeSelf);
 		Assert.True(dinos.activeSelf && all.activeSelf);
 
-		PlayerPrefs.SetString("dino10", "true");
-		store.checkLocks();
-		Assert.False(dinos.activeSelf || all.activeSelf);
-
-		levels.SetActive(true);
-		dinos.SetActive(true);
-		store.checkLocks2();
-		Assert.False(levels.activeSelf || dinos.activeSelf);
+		for (int n = 2; n <= 10; n++) PlayerPrefs.SetString("dino" + n, "true");
+		Engine.LoadScene("Menu");
+		Click("Store_btn");
+		store = Store_Integer.mee;
+		Assert.False(store.UnlockLevelsBtn.activeSelf || store.UnlockDinoBtn.activeSelf || store.price_txt[3].transform.parent.gameObject.activeSelf);
+		Assert.True(store.price_txt[0].transform.parent.gameObject.activeSelf);
 		Assert.Empty(Engine.Errors);
 	}
 
