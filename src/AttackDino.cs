@@ -64,12 +64,14 @@ public class AttackDino : MonoBehaviour
 				// Attack begins within 28 units, and Walk resumes only beyond 40. Between those
 				// distances the current state is kept.
 				if (_dist <= 28 && !DinoController.myScript.Playerdead) {
+					// The blood loop starts once on reaching the player.
+					if (!_isReached)
+						StartCoroutine (ApplyDamegetoOthers (1f));
 					_isReached = true;
 					m_AnimState = e_AnimState.Attack;
-					StartCoroutine (ApplyDamegetoOthers (1f));
 				}
 			if (_dist <= 28 && !Aidinodead&&DinoController.myScript.Is_Attack) {
-				mee.mf_MainHealth -= 10;
+				mf_Health -= 10;
 			
 			}
 				if (_dist > 40) {
@@ -77,7 +79,7 @@ public class AttackDino : MonoBehaviour
 				
 					m_AnimState = e_AnimState.Walk;
 				}
-			if (mf_MainHealth <= 0) {
+			if (mf_Health <= 0) {
 			
 				m_AnimState = e_AnimState.Died;
 				Invoke ("AIdinodead", 2f);
@@ -97,13 +99,13 @@ public class AttackDino : MonoBehaviour
 		{
 			_rigid [i].isKinematic = true;
 		}
-		Aidinodead = false;
 		mee.mf_MainHealth = 100;
 		CancelInvoke ("AIdinodead");
 
 }
 	/// <summary>
-	/// This reschedules itself every second, but blood shows only while still attacking.
+	/// This reschedules itself every second while the player is reached, but blood shows only while
+	/// still attacking.
 	/// </summary>
 	IEnumerator ApplyDamegetoOthers(float _delay){
 		yield return new WaitForSeconds(_delay);
@@ -111,7 +113,8 @@ public class AttackDino : MonoBehaviour
 			PlayArea.mYScript.playerblood_eff.SetActive (true);
 			StartCoroutine (removeplayerblood (1f));
 		}
-		StartCoroutine (ApplyDamegetoOthers (1f));
+		if (_isReached)
+			StartCoroutine (ApplyDamegetoOthers (1f));
 	}
 	IEnumerator removeplayerblood(float _delay){
 		yield return new WaitForSeconds(_delay);

@@ -533,8 +533,7 @@ public class CityTaskScript : MonoBehaviour
 			Count_Prasaaurolophs = 5;
 			
 			
-			// 10 stags + 10 zebras + 5 dinos = 25, with no damage row. No radars are enabled for
-			// these animals in this level.
+			// 10 stags + 10 zebras + 5 dinos = 25, with no damage row.
 			TargetCount = 25;
 			
 			min = Mathf.CeilToInt (LevelTime) / 60;
@@ -553,7 +552,9 @@ public class CityTaskScript : MonoBehaviour
 		TickObj_Zebra =  GamePlayScript.mee.MissionsObj_ui [1].gameObject;
 		TickObj_Prasaaurolophs =  GamePlayScript.mee.MissionsObj_ui [2].gameObject;
 			
-			
+			EnableStagRadars ();
+			EnableZebraRadars ();
+			EnableDinoRadars ();
 		}	 
 
 		

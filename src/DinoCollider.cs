@@ -675,11 +675,12 @@ public class DinoCollider : MonoBehaviour
             Text_ScoreInGame.text = "Damage   " + ScoreInGame;
             Text_Up.myScript.TextUpClone2(50, Obj.transform.position);
             Sound_Human.GetComponent<AudioSource>().Play();
-            // The blood effect is parented to the victim. ForceObj with _remove then deactivates
-            // the victim, and the blood is hidden along with it.
+            // The blood effect is placed on the victim, then unparented, so it stays shown when
+            // ForceObj with _remove deactivates the victim.
             BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
             BloodClone.transform.parent = Obj.gameObject.transform;
             BloodClone.transform.localPosition = Vector3.zero;
+            BloodClone.transform.parent = null;
             BloodClone.gameObject.SetActive(true);
             Count_People++;
             if (CityTaskScript.myScript.Count_People > 0)

@@ -101,8 +101,6 @@ public class DinoCollider_F : MonoBehaviour
 				DinoCtrl_F.myScript.DinoMovement.z) * 50f);
 
 
-			// The score text refreshes only inside this branch, so hits past the target do not
-			// update the display.
 			if(ForestTaskScript.myScript.Count_Stag > 0 &&
 			   Count_Stag <= ForestTaskScript.myScript.Count_Stag){
 				ForestTaskScript.myScript.TargetCountDone += 1;
@@ -383,6 +381,7 @@ public class DinoCollider_F : MonoBehaviour
 
 			ForceObj (50, Obj.gameObject);
 		}
+		Text_ScoreInGame.text = ScoreInGame.ToString ();
 	}
 	#endregion
 	

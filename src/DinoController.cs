@@ -163,9 +163,8 @@ public class DinoController : MonoBehaviour {
 			Is_Jump = true;
 		}
 		
-		// With no key held the state drops to Idle; joystick-only input holds no key, so this also
-		// runs during touch play.
-		if ( !Input.anyKey ) {
+		// With no key held and the stick at rest the state drops to Idle.
+		if ( !Input.anyKey && Mathf.Abs (VerticalForce) <= 0.1f ) {
 			MyDino [DinoCount].gameObject.GetComponent<Dino_Obj> ().dinoState = Dino_Obj.DinoState.Idle;
 		}
 		
@@ -174,6 +173,7 @@ public class DinoController : MonoBehaviour {
 			ButtonEvent_Down (Input.mousePosition);
 		}
 		if (CrossPlatformInput.GetButtonDown ("Jump")) {
+			JumpUp ();
 			Is_Jump = true;
 		}
 		

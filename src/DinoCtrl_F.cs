@@ -71,7 +71,7 @@ public class DinoCtrl_F : MonoBehaviour
 			Is_Jump = true;
 		}
 		
-		if (!Input.anyKey) {	// Idle
+		if (!Input.anyKey && Mathf.Abs (CrossPlatformInput.GetAxis ("Vertical")) <= 0.1f) {	// Idle
 			MyDino [DinoCount].gameObject.GetComponent<Animation> ().CrossFade ("IdleNew", 0.5f);
 		}
 		
@@ -80,6 +80,7 @@ public class DinoCtrl_F : MonoBehaviour
 		}
 		
 		if (CrossPlatformInput.GetButtonDown ("Jump")) {	// Jump on Joy Stick Jump button
+			JumpUp ();
 			Is_Jump = true;
 		}
 		
@@ -115,7 +116,7 @@ public class DinoCtrl_F : MonoBehaviour
 		
 		if (!Is_Jump)
 			MyDino [DinoCount].gameObject.GetComponent<Animation> ().CrossFade ("WalkNew");
-		
+		MyDino [DinoCount].gameObject.GetComponent<Animation> () ["WalkNew"].speed = 1f;
 	}
 	
 	void RunForward()
@@ -136,8 +137,7 @@ public class DinoCtrl_F : MonoBehaviour
 		transform.Translate (0.5f * MoveDir * Time.deltaTime, Space.World);
 		
 		MyDino [DinoCount].gameObject.GetComponent<Animation> ().CrossFade ("WalkNew");
-				// Plays WalkNew in reverse; the speed is left at -1, so later forward walks play
-				// reversed too.
+				// Plays WalkNew in reverse; WalkForward sets the speed back to 1.
 				MyDino [DinoCount].gameObject.GetComponent<Animation> () ["WalkNew"].speed = -1f;
 	}
 	#endregion

@@ -21,6 +21,8 @@ public class Loading_RS : MonoBehaviour {
 		{
 
 			Invoke("LoadLevel",0f);
+			// The load is asked for once; the Invoke still runs while this is disabled.
+			enabled = false;
 
 
 		}

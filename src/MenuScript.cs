@@ -344,15 +344,16 @@ public class MenuScript : MonoBehaviour {
 
             _Obj.transform.parent.gameObject.SetActive(false);
 
-            GameObject last_open_obj = null;
+            GameObject last_open_obj = Menu_Ui;
 
-            // The loop just leaves the last entry in last_open_obj; with an empty stack
-            // RemoveAt(-1) throws.
+            // The loop just leaves the last entry in last_open_obj; with an empty stack Back
+            // returns to the menu.
             for (int i = 0; i < lastPage_opened.Count; i++) {
                 last_open_obj = lastPage_opened[i];
             }
 			Debug.Log ("count " + lastPage_opened.Count + " :: " + last_open_obj);
-			lastPage_opened.RemoveAt (lastPage_opened.Count - 1);
+			if (lastPage_opened.Count > 0)
+				lastPage_opened.RemoveAt (lastPage_opened.Count - 1);
 
 			if (last_open_obj == Menu_Ui)
 			{

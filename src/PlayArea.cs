@@ -327,11 +327,10 @@ public class PlayArea : MonoBehaviour {
 		} else {
 
 
-			// This branch compares against UnLckLevels2 but writes UnLckLevels1, using
-			// Current2Level plus one.
-			if(ForestTaskScript.myScript.CurrentLevel <= PlayerPrefs.GetInt (MyGameprefs.UnLckLevels2)){
+			// The forest's own unlock count, Current2Level plus one.
+			if(ForestTaskScript.myScript.CurrentLevel == PlayerPrefs.GetInt (MyGameprefs.UnLckLevels2)){
 				
-				PlayerPrefs.SetInt (MyGameprefs.UnLckLevels1,PlayerPrefs.GetInt ( MyGameprefs.Current2Level) + 1);
+				PlayerPrefs.SetInt (MyGameprefs.UnLckLevels2,PlayerPrefs.GetInt ( MyGameprefs.Current2Level) + 1);
 				
 				Debug.Log(" " +ForestTaskScript.myScript.CurrentLevel );
 			}		

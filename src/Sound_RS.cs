@@ -24,10 +24,12 @@ public class Sound_RS : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		// Sound is static, so its state carries across scene loads; only the first Start when it
-		// is false resets it to on.
+		// Sound is static, so its state carries across scene loads; the first Start turns it on,
+		// and a muted listener keeps the player's choice.
 		if (Sound) {
 
+		} else if (AudioListener.volume == 0) {
+			mytxt.text = "Sound off";
 		} else {
 		
 			Sound = true;

@@ -88,9 +88,9 @@ public class TanksAi : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
-        // This runs only once. Auto-start and fixed-position units begin after StartWithDelay
-        // without waiting for the distance check.
-        if ((AutoStart || IsFixedPostion) && runOnce)
+        // This runs only once, after the game has started. Auto-start and fixed-position units
+        // begin after StartWithDelay without waiting for the distance check.
+        if ((AutoStart || IsFixedPostion) && runOnce && PlayArea.mYScript.Is_GameStarted)
         {
             AutoStart = false;
             runOnce = false;
@@ -138,11 +138,10 @@ public class TanksAi : MonoBehaviour
 			
 		}
 
-        if (StartedFollowing == false)
+        if (StartedFollowing == false && PlayArea.mYScript.Is_GameStarted)
             if (Vector3.Distance(transform.position, DinoController.myScript.MainDino_player.transform.position) <= MakeMoveFromDistance)
             {
-                // The flag is set before StartFollowing runs. If the game has not started at that
-                // moment, this path does not call it again.
+                // The flag is set once the game has started, so StartFollowing then begins the chase.
                 StartedFollowing = true;
                 StartFollowing();
             }

@@ -55,6 +55,20 @@ public class ForestTests : Play
 		Host.Run(1);
 		Host.Hold(new[] { KeyCode.Space }, 0.05f);
 		Assert.Equal(6000, body.velocity.y);
+
+		// The stick's Jump button jumps too; a second later the stick walks with the walk clip
+		// playing forward again after the back-up.
+		Host.Run(1);
+		Input.SetButton("Jump", true);
+		Host.Frame();
+		Input.SetButton("Jump", false);
+		Assert.Equal(9000, body.velocity.y);
+		Host.Run(1.05f);
+		Input.SetAxis("Vertical", 0.5f);
+		Host.Frame();
+		Assert.Equal("WalkNew", Clip);
+		Assert.Equal(1, DinoCtrl_F.myScript.MyDino[0].GetComponent<Animation>()["WalkNew"].speed);
+		Input.SetAxis("Vertical", 0);
 		Assert.Empty(Engine.Errors);
 	}
 

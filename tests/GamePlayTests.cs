@@ -13,6 +13,8 @@ public class GamePlayTests : Play
 	static string Target => PlayArea.mYScript.Text_TargetCount.text;
 	static Text RowText(int i) => GamePlayScript.mee.MissionsObj_ui[i].transform.GetChild(0).GetComponent<Text>();
 	static int AnimCount => Dino_Obj.mee.GetComponent<Animator>().GetInteger("AnimCount");
+	static int Coroutines(MonoBehaviour b) => ((System.Collections.IList)typeof(MonoBehaviour)
+		.GetField("coroutines", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(b)).Count;
 	static int Floating(string text) => Object.FindObjectsOfType(typeof(Text)).Cast<Text>().Count(t => t.name == "TextUp" && t.text == text);
 
 	static void Holding(KeyCode key, float seconds)
@@ -76,7 +78,9 @@ public class GamePlayTests : Play
 		Release(KeyCode.RightArrow);
 
 		var start = Rig.position;
-		Host.Stick(0, 0.5f, 1);
+		Input.SetAxis("Vertical", 0.5f);
+		Host.Run(1);
+		Assert.Equal((int)Dino_Obj.DinoState.Walk, AnimCount);
 		Near(start + new Vector3(0, 0, -18), Rig.position, 0.5f);
 		start = Rig.position;
 		Host.Stick(0, 1, 1);
@@ -96,6 +100,17 @@ public class GamePlayTests : Play
 		Assert.Null(Host.Press("JumpBtn"));
 		Assert.Equal((int)Dino_Obj.DinoState.Attack, AnimCount);
 		Input.SetMouseButton(0, false);
+		// The stick's Jump button attacks too, and a second later the stick walks the dino again.
+		Host.Run(1);
+		Input.SetButton("Jump", true);
+		Host.Frame();
+		Input.SetButton("Jump", false);
+		Assert.Equal(Dino_Obj.DinoState.Attack, Dino_Obj.mee.dinoState);
+		Host.Run(1.05f);
+		Input.SetAxis("Vertical", 0.5f);
+		Host.Run(0.1f);
+		Assert.Equal((int)Dino_Obj.DinoState.Walk, AnimCount);
+		Input.SetAxis("Vertical", 0);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -222,14 +237,17 @@ public class GamePlayTests : Play
 		Assert.False(PlayArea.mYScript.playerblood_eff.activeSelf);
 		Host.Run(1.05f);
 		Assert.True(PlayArea.mYScript.playerblood_eff.activeSelf);
+		// One blood loop runs, with its pending removal.
+		Assert.InRange(Coroutines(enemy), 1, 2);
 
 		Host.Hit("WoodFench");
-		Assert.Equal(90, enemy.mf_MainHealth);
+		Assert.Equal((90f, 100f), (enemy.mf_Health, enemy.mf_MainHealth));
 		Host.Run(0.45f);
-		Assert.True(enemy.mf_MainHealth <= 0);
+		Assert.True(enemy.mf_Health <= 0);
 		Assert.Equal(AttackDino.e_AnimState.Died, enemy.m_AnimState);
 		Host.Run(2.2f);
 		Assert.False(enemy.GetComponent<BoxCollider>().enabled);
+		Assert.True(enemy.Aidinodead);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -250,6 +268,12 @@ public class GamePlayTests : Play
 		Assert.Equal(1, Floating("+100"));
 		enemy.ApplyDamage(30);
 		Assert.Equal(100, Smash.ScoreInGame);
+		// It stays dead where it fell.
+		var at = enemy.transform.position;
+		Host.Run(2.2f);
+		Assert.Equal(AttackDino.e_AnimState.Died, enemy.m_AnimState);
+		Assert.True(enemy.Aidinodead);
+		Near(at, enemy.transform.position);
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -273,6 +297,21 @@ public class GamePlayTests : Play
 		Assert.Equal(100 - tank.DamagePercent, Dino_Obj.mee.DinoMainHealth);
 		Host.Run(2);
 		Assert.Equal(100 - 2 * tank.DamagePercent, Dino_Obj.mee.DinoMainHealth);
+		Assert.Empty(Engine.Errors);
+	}
+
+	// G7
+	[Fact]
+	public void TankWithTheDinoInRangeBeforeTheStartFollowsOnceTheGameStarts()
+	{
+		StartLevel(1);
+		var tank = Object.FindObjectsOfType(typeof(TanksAi)).Cast<TanksAi>().Single();
+		tank.transform.position = Rig.position + new Vector3(0, 0, 100);
+		Host.Run(1);
+		Assert.False(tank.CanFollow);
+		Assert.Null(Host.Press("StartGame"));
+		Host.Run(0.5f);
+		Assert.True(tank.CanFollow);
 		Assert.Empty(Engine.Errors);
 	}
 

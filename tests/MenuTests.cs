@@ -241,6 +241,12 @@ public class MenuTests : Play
 		Host.Frame();
 		Assert.True(Shown("LevelSelectionPage"));
 		Assert.Equal(0, PlayerPrefs.GetInt(MyGameprefs.UnLckdLevelss));
+
+		// Back on a page a signal opened, with nothing on the back stack, returns to the menu.
+		Host.Run(1);
+		Engine.Named("LevelSelectionPage").transform.Cast<Transform>().First(t => t.name == "Back_btn").GetComponent<Button>().onClick.Invoke();
+		Assert.False(Shown("LevelSelectionPage"));
+		Assert.True(Shown("MenuPage"));
 		Assert.Empty(Engine.Errors);
 	}
 
@@ -258,6 +264,13 @@ public class MenuTests : Play
 		Assert.Null(Host.Press("SoundBtn"));
 		Assert.Equal("Sound on", text.text);
 		Assert.Equal(1f, AudioListener.volume);
+
+		// Muted, it stays muted when the menu loads again.
+		Assert.Null(Host.Press("SoundBtn"));
+		Engine.LoadScene("Menu");
+		Click("set_btn");
+		Assert.Equal("Sound off", GameObject.Find("SoundText").GetComponent<Text>().text);
+		Assert.Equal(0f, AudioListener.volume);
 	}
 
 	[Fact]
