@@ -1,4 +1,4 @@
-// The forest scene's jobs (F1, F2), played through the example host.
+// The forest scene's jobs, played through the example host.
 using UnityEngine;
 using Xunit;
 
@@ -15,7 +15,6 @@ public class ForestTests : Play
 		Host.Frame();
 	}
 
-	// F1
 	[Fact]
 	public void StickAndKeysWalkRunBackUpTurnAndJump()
 	{
@@ -72,7 +71,6 @@ public class ForestTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// F2, with the mended Apatosaurus ("DinoChild1") count.
 	[Fact]
 	public void HitsCountAgainstTheForestTargetsAndCompleteTheLevel()
 	{

@@ -1,4 +1,4 @@
-// The GamePlay scene's jobs (G1-G10) and their rules, played through the example host.
+// The GamePlay scene's jobs and their rules, played through the example host.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.AI;
@@ -29,7 +29,6 @@ public class GamePlayTests : Play
 		Host.Frame();
 	}
 
-	// G1
 	[Fact]
 	public void MissionPageShowsTheLevelsSetupAndStartGameBeginsIt()
 	{
@@ -56,7 +55,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G2
 	[Fact]
 	public void ArrowKeysAndStickWalkRunBackUpAndTurnTheDino()
 	{
@@ -114,7 +112,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G3
 	[Fact]
 	public void SmashingScoresAdvancesGoalsAndCompletesTheLevel()
 	{
@@ -153,7 +150,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G4
 	[Fact]
 	public void ACompletedLevelPaysUnlocksTheNextAndIsNotFailedLater()
 	{
@@ -174,7 +170,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G5
 	[Fact]
 	public void PauseResumeRetryAndHome()
 	{
@@ -217,7 +212,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G6
 	[Fact]
 	public void EnemyDinoWalksAtThePlayerAttacksAndDiesUnderAttack()
 	{
@@ -251,7 +245,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G6
 	[Fact]
 	public void EnemyDinoBarShrinksAndPaysOnceAtZero()
 	{
@@ -277,7 +270,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G7
 	[Fact]
 	public void TankFollowsAimsAndShootsTheDinoInRange()
 	{
@@ -300,7 +292,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G7
 	[Fact]
 	public void TankWithTheDinoInRangeBeforeTheStartFollowsOnceTheGameStarts()
 	{
@@ -315,7 +306,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G7
 	[Fact]
 	public void TankBarShrinksAndItBlastsAtZero()
 	{
@@ -333,7 +323,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G8
 	[Fact]
 	public void CameraButtonStepsThroughTheCameraPointsAndTheMiniMapFollows()
 	{
@@ -359,7 +348,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G9
 	[Fact]
 	public void DraggingPansTheMapAndZoomStaysWithinBounds()
 	{
@@ -378,7 +366,6 @@ public class GamePlayTests : Play
 		Assert.Empty(Engine.Errors);
 	}
 
-	// G10
 	[Fact]
 	public void PeopleWalkForwardThirtySecondsAndBackTenAndTheTestAnimationStartsWalking()
 	{
