@@ -99,13 +99,13 @@ public class DinoCollider : MonoBehaviour
     #endregion
 
     #region Custom Functions
-    void AddSound(GameObject Obj, AudioClip aa)
+    void AddSound(GameObject Obj, AudioClip clip)
     {
         // Each tree hit adds a new AudioSource to the tree, so repeated hits stack extra sources
         // on the same object.
-        AudioSource Sources = Obj.gameObject.AddComponent<AudioSource>();
-        Sources.clip = aa;
-        Sources.Play();
+        AudioSource source = Obj.gameObject.AddComponent<AudioSource>();
+        source.clip = clip;
+        source.Play();
     }
 
     /// <summary>
@@ -989,30 +989,29 @@ public class DinoCollider : MonoBehaviour
     /// appended, so "Trees" at 2 of 5 becomes "Trees: 2/5". Once the count reaches the target, the
     /// text shows "Task Completed" in green.
     /// </summary>
-    void CheckDataObj(GameObject TickObk, Text TextObj, int remainCount, int mainCount, string Mdata)
+    void CheckDataObj(GameObject TickObj, Text TextObj, int doneCount, int targetCount, string label)
     {
 
-        if (TickObk != null)
+        if (TickObj != null)
         {
-            if (remainCount >= mainCount)
+            if (doneCount >= targetCount)
             {
                 TextObj.color = Color.green;
                 TextObj.text = "Task Completed";
             }
-            else if (TickObk != null && remainCount < mainCount)
+            else if (TickObj != null && doneCount < targetCount)
             {
-                if (remainCount == 1)
+                if (doneCount == 1)
                 {
                     // On the first hit the whole text is taken as the label. From the second hit
                     // on, everything before ':' is reused.
-                    Mdata = TextObj.text;
+                    label = TextObj.text;
                 }
                 else
                 {
-                    Mdata = TextObj.text.Split(':')[0];
+                    label = TextObj.text.Split(':')[0];
                 }
-                string Counter = remainCount + "/" + mainCount;
-                TextObj.text = Mdata + ": " + Counter;
+                TextObj.text = label + ": " + doneCount + "/" + targetCount;
             }
         }
     }

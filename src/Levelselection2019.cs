@@ -13,14 +13,14 @@ public class Levelselection2019 : MonoBehaviour
     /// Must hold at least 18 entries, one per level across the three pages.
     /// </summary>
     public GameObject[] Levels;
-    int nextbutnnum;
+    int pageNum;
     public static int CurrentLevel;
-    float val = 500f;
+    float slideDistance = 500f;
 
     void Start()
     {
         Myscript = this;
-        nextbutnnum = 1;
+        pageNum = 1;
         check1to6levels();
     }
 
@@ -34,14 +34,14 @@ public class Levelselection2019 : MonoBehaviour
         print("Levels__OnEnable");
         MenuScript.myScript.lvlpageactive = true;
         MenuScript.myScript.upgradeactive = false;
-        float xp = 0.8f;
+        float delay = 0.8f;
         for (int i = 0; i < movefrom_obj.Length; i++)
         {
             if (movefrom_obj[i] != null)
-                iTween.MoveFrom(movefrom_obj[i], iTween.Hash("y", movefrom_obj[i].transform.position.y + val, "time", 0.5f, "delay", xp));
+                iTween.MoveFrom(movefrom_obj[i], iTween.Hash("y", movefrom_obj[i].transform.position.y + slideDistance, "time", 0.5f, "delay", delay));
             // Null slots still advance the delay, so each element keeps its timing slot: 0.8s,
             // 0.9s, 1.0s and so on.
-            xp = xp + 0.1f;
+            delay = delay + 0.1f;
         }
 
         if (AdManager.instance)
@@ -56,7 +56,7 @@ public class Levelselection2019 : MonoBehaviour
 
     void check1to6levels()
     {
-        nextbutnnum = 1;
+        pageNum = 1;
         prvbtn.SetActive(false);
         for (int i = 0; i < 6; i++)
         {
@@ -87,7 +87,7 @@ public class Levelselection2019 : MonoBehaviour
     }
     void check7to12levels()
     {
-        nextbutnnum = 2;
+        pageNum = 2;
         prvbtn.SetActive(true);
         Nextbtn.SetActive(true);
         for (int i = 6; i < 12; i++)
@@ -109,7 +109,7 @@ public class Levelselection2019 : MonoBehaviour
     }
     void check13to18levels()
     {
-        nextbutnnum = 3;
+        pageNum = 3;
         Nextbtn.SetActive(false);
         for (int i = 12; i < 18; i++)
         {
@@ -130,7 +130,7 @@ public class Levelselection2019 : MonoBehaviour
     }
     public void NextLevel()
     {
-        if (nextbutnnum == 1)
+        if (pageNum == 1)
         {
             levelsset1.SetActive(false);
             levelsset2.SetActive(true);
@@ -147,7 +147,7 @@ public class Levelselection2019 : MonoBehaviour
     }
     public void PrevLevel()
     {
-        if (nextbutnnum == 2)
+        if (pageNum == 2)
         {
             levelsset2.SetActive(false);
             levelsset1.SetActive(true);

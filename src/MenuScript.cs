@@ -612,11 +612,11 @@ Debug.Log("??????????????????????????????"+RotateDinoWithDrag.mee.playClicked);
 		Is_MoveToMenu = false;
 	}
 
-	public void DinoSelection(int countt)
+	public void DinoSelection(int count)
 	{
-		DinoCount = countt;
+		DinoCount = count;
 		Debug.Log ("Diino count is::" + DinoCount);
-		// Assumes Dinosaurs holds at least 20 entries; only the one at countt stays active.
+		// Assumes Dinosaurs holds at least 20 entries; only the one at count stays active.
 		for (int i = 0; i <= 19; i++)
 		{
 			if(i==DinoCount)
@@ -629,16 +629,16 @@ Debug.Log("??????????????????????????????"+RotateDinoWithDrag.mee.playClicked);
 	}
 
     /// <summary>
-    /// ccl is 1-based, so level 1 reads MissionsInLevel[0]; each entry needs at least four
+    /// level is 1-based, so level 1 reads MissionsInLevel[0]; each entry needs at least four
     /// MissionData strings.
     /// </summary>
-    void TasksinLevel(int ccl)
+    void TasksinLevel(int level)
     {
         print("aaa");
         TotalTasksInlevels = 0;
         for (int i = 0; i < 4; i++)
         {
-            Missions_level[i].text = myScript.MissionsInLevel[ccl - 1].MissionData[i];
+            Missions_level[i].text = myScript.MissionsInLevel[level - 1].MissionData[i];
 
             // An empty mission string hides its row and is not counted in TotalTasksInlevels.
             if (Missions_level[i].text == string.Empty)
@@ -656,7 +656,7 @@ Debug.Log("??????????????????????????????"+RotateDinoWithDrag.mee.playClicked);
             }
         }
         // Reward is 300 coins per level number, e.g. level 5 shows 1500.
-        Levelreward_txt.text = "Level Reward <color=#FF0000FF> " + ccl * 300 + "</color> coins";
+        Levelreward_txt.text = "Level Reward <color=#FF0000FF> " + level * 300 + "</color> coins";
     }
 	#endregion
 }

@@ -24,7 +24,7 @@ public class StorePage : MonoBehaviour
 	/// Distance in world units that items start from before tweening back to where they were
 	/// placed.
 	/// </summary>
-	float val = 500f;
+	float slideDistance = 500f;
 
     void OnEnable()
     {
@@ -37,7 +37,7 @@ public class StorePage : MonoBehaviour
         {
             if (item != null)
             {
-                iTween.MoveFrom(item, iTween.Hash("y", item.transform.position.y + val, "time", .5f, "delay", delay));
+                iTween.MoveFrom(item, iTween.Hash("y", item.transform.position.y + slideDistance, "time", .5f, "delay", delay));
             }
             delay += .1f;
         }
@@ -45,7 +45,7 @@ public class StorePage : MonoBehaviour
         {
             if (item != null)
             {
-                iTween.MoveFrom(item, iTween.Hash("x", item.transform.position.x - val, "time", .5f, "delay", delay));
+                iTween.MoveFrom(item, iTween.Hash("x", item.transform.position.x - slideDistance, "time", .5f, "delay", delay));
             }
             delay += .1f;
         }
@@ -64,7 +64,7 @@ public class StorePage : MonoBehaviour
             if (item != null)
             {
 
-                iTween.MoveFrom(item, iTween.Hash("y", item.transform.position.y - val, "time", .5f, "delay", delay));
+                iTween.MoveFrom(item, iTween.Hash("y", item.transform.position.y - slideDistance, "time", .5f, "delay", delay));
             }
             delay += .1f;
         }
@@ -73,8 +73,8 @@ public class StorePage : MonoBehaviour
         {
             if (item != null)
             {
-                // The right group uses a fixed 1000 offset instead of val and steps 0.2s apart,
-                // starting at 0.6s.
+                // The right group uses a fixed 1000 offset instead of slideDistance and steps 0.2s
+                // apart, starting at 0.6s.
                 iTween.MoveFrom(item, iTween.Hash("x", item.transform.position.x + 1000, "time", .5f, "delay", delay));
             }
 

@@ -29,7 +29,7 @@ public class UpgardePage : MonoBehaviour
 	private int DinoCount;
 	public Button[] ClickButtons;
 
-	float val = 500f;
+	float slideDistance = 500f;
 
     
     private string myinapp2ID = "";
@@ -53,13 +53,13 @@ public class UpgardePage : MonoBehaviour
 		float delay = 0.8f;
 			foreach (GameObject item in movefrom_obj) {
 				if (item != null) {
-					iTween.MoveFrom (item, iTween.Hash ("y", item.transform.position.y +val, "time", .5f, "delay", delay));
+					iTween.MoveFrom (item, iTween.Hash ("y", item.transform.position.y +slideDistance, "time", .5f, "delay", delay));
 				}
 				delay += .1f;
 			}
 			foreach (GameObject item in fromLeft_obj) {
 				if (item != null) {
-					iTween.MoveFrom (item, iTween.Hash ("x", item.transform.position.x -val, "time", .5f, "delay", delay));
+					iTween.MoveFrom (item, iTween.Hash ("x", item.transform.position.x -slideDistance, "time", .5f, "delay", delay));
 				}
 				delay += .1f;
 			}
@@ -74,7 +74,7 @@ public class UpgardePage : MonoBehaviour
 			foreach (GameObject item in fromDown_obj) {
 				if (item != null) {
 
-					iTween.MoveFrom (item, iTween.Hash ("y", item.transform.position.y -val, "time", .5f, "delay", delay));
+					iTween.MoveFrom (item, iTween.Hash ("y", item.transform.position.y -slideDistance, "time", .5f, "delay", delay));
 				}
 				delay += .1f;
 			}

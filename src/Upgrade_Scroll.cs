@@ -29,7 +29,7 @@ public class Upgrade_Scroll : MonoBehaviour {
     #endregion
 
     #region private_variables_  " <_s>"
-    private float Diff_Y,Init_X,Offset;
+    private float Diff_Y,Last_Y,Offset;
     bool        MouseClickDown,isMoving;
     #endregion
 
@@ -54,8 +54,7 @@ public class Upgrade_Scroll : MonoBehaviour {
                 {
                     Is_OnTexture = true;
                 }
-                // Despite its name, Init_X tracks the previous y of the pointer.
-                Init_X = Input.mousePosition.y;
+                Last_Y = Input.mousePosition.y;
                 MouseClickDown = true;
             }
             if (Input.GetMouseButtonUp(0))
@@ -68,8 +67,8 @@ public class Upgrade_Scroll : MonoBehaviour {
             {
                 // Per-frame drag delta in pixels, scaled down; e.g. a 50 px move gives an Offset
                 // of 0.05, then times SpeedScroll.
-                Diff_Y = (Input.mousePosition.y - Init_X);
-                Init_X = Input.mousePosition.y;
+                Diff_Y = (Input.mousePosition.y - Last_Y);
+                Last_Y = Input.mousePosition.y;
                 Offset = Diff_Y * 0.001f;
                 // Deltas under 0.1 px count as not moving.
                 if (Diff_Y < 0.1f && Diff_Y > -0.1f)
