@@ -275,8 +275,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			// Whole-number division on the integer comes first, then the result is stored as a
 			// float. For 45 seconds, min is 0 and sec is 45, shown as "00 : 45".
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			// The "00" format pads each part to two digits. The colour tag relies on the text
 			// component having rich text enabled.
@@ -296,8 +296,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_StreetLight = 5;
 			Count_damage = 300;
 			TargetCount = 6;
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 
@@ -322,8 +322,8 @@ public class CityTaskScript : MonoBehaviour
 			TargetCount = 4;
 
 			// Worked example: for 90 seconds, min is 1 and sec is 30, shown as "01 : 30".
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 
@@ -348,8 +348,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_damage = 800;
 			TargetCount = 9;
 
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 
@@ -380,8 +380,8 @@ public class CityTaskScript : MonoBehaviour
 			// 3 stags + 5 sheep + 3 dinos + 1 for damage = 12.
 			TargetCount = 12;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -413,8 +413,8 @@ public class CityTaskScript : MonoBehaviour
 			Count_damage = 1500;
 			TargetCount = 1;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -439,8 +439,8 @@ public class CityTaskScript : MonoBehaviour
 			// are only three rows.
 			TargetCount = 30;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -470,8 +470,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 16;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -502,8 +502,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 21;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -536,8 +536,8 @@ public class CityTaskScript : MonoBehaviour
 			// 10 stags + 10 zebras + 5 dinos = 25, with no damage row.
 			TargetCount = 25;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -576,8 +576,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 21;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -605,8 +605,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			Count_damage = 2000;
 			TargetCount = 1;
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -633,8 +633,8 @@ public class CityTaskScript : MonoBehaviour
 			// 15 sheep + 15 stags + 1 for damage = 31.
 			TargetCount = 31;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -669,8 +669,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 21;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -705,8 +705,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 31;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -742,8 +742,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 11;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -773,8 +773,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 11;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -805,8 +805,8 @@ public class CityTaskScript : MonoBehaviour
 			
 			TargetCount = 21;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -843,8 +843,8 @@ public class CityTaskScript : MonoBehaviour
 			// indices 0 to 3.
 			TargetCount = 28;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			
@@ -888,8 +888,8 @@ public class CityTaskScript : MonoBehaviour
 			// 10 sheep + 10 stags + 5 zebras + 7 dinos = 32.
 			TargetCount = 32;
 			
-			min = Mathf.CeilToInt (LevelTime) / 60;
-			sec = Mathf.CeilToInt (LevelTime) % 60;
+			min = LevelTime / 60;
+			sec = LevelTime % 60;
 			
 			LevelMissionpage.mee.MissionTime_txt.text = "LEVEL TIME: <color=#FFAE00FF> " + min.ToString ("00") + " : " + sec.ToString ("00") + "</color> ";
 			

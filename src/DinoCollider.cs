@@ -677,7 +677,7 @@ public class DinoCollider : MonoBehaviour
             Sound_Human.GetComponent<AudioSource>().Play();
             // The blood effect is placed on the victim, then unparented, so it stays shown when
             // ForceObj with _remove deactivates the victim.
-            BloodClone = Instantiate(BloodPart, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+            BloodClone = Instantiate(BloodPart, Vector3.zero, Quaternion.identity) as GameObject;
             BloodClone.transform.parent = Obj.gameObject.transform;
             BloodClone.transform.localPosition = Vector3.zero;
             BloodClone.transform.parent = null;
@@ -947,8 +947,7 @@ public class DinoCollider : MonoBehaviour
             {
                 obj.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
             }
-            obj.GetComponent<Rigidbody>().AddForce(new Vector3(DinoController.myScript.DinoMovement.x,
-            DinoController.myScript.DinoMovement.y, DinoController.myScript.DinoMovement.z) * speed);
+            obj.GetComponent<Rigidbody>().AddForce(DinoController.myScript.DinoMovement * speed);
             // The Rigidbody lives for 3 seconds and then the object freezes where it landed. Once
             // it is gone, a retagged object satisfies the SecondHit guard again and can be pushed
             // on the next contact.

@@ -95,10 +95,7 @@ public class DinoCollider_F : MonoBehaviour
 			Count_Stag++;
 
 			// Push direction and size come from the control script's current movement vector.
-			Obj.rigidbody.AddForce (new Vector3 (
-				DinoCtrl_F.myScript.DinoMovement.x,
-				DinoCtrl_F.myScript.DinoMovement.y,
-				DinoCtrl_F.myScript.DinoMovement.z) * 50f);
+			Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 50f);
 
 
 			if(ForestTaskScript.myScript.Count_Stag > 0 &&
@@ -119,10 +116,7 @@ public class DinoCollider_F : MonoBehaviour
 			ScoreInGame += 100;
 			Count_Zebra++;
 
-			Obj.rigidbody.AddForce (new Vector3 (
-				DinoCtrl_F.myScript.DinoMovement.x,
-				DinoCtrl_F.myScript.DinoMovement.y,
-				DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+			Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 
 			if(ForestTaskScript.myScript.Count_Zebra > 0 &&
@@ -142,10 +136,7 @@ public class DinoCollider_F : MonoBehaviour
 			ScoreInGame += 100;
 			Count_Sheep++;
 
-			Obj.rigidbody.AddForce (new Vector3 (
-				DinoCtrl_F.myScript.DinoMovement.x,
-				DinoCtrl_F.myScript.DinoMovement.y,
-				DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+			Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 			if(ForestTaskScript.myScript.Count_Sheep > 0 &&
 			   Count_Sheep <= ForestTaskScript.myScript.Count_Sheep){
@@ -184,10 +175,7 @@ public class DinoCollider_F : MonoBehaviour
 				ScoreInGame += 100;
 				Count_Prasaaurolophs++;
 
-				Obj.rigidbody.AddForce (new Vector3 (
-					DinoCtrl_F.myScript.DinoMovement.x,
-					DinoCtrl_F.myScript.DinoMovement.y,
-					DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+				Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 				if(ForestTaskScript.myScript.Count_Prasaaurolophs > 0 &&
 				   Count_Prasaaurolophs <= ForestTaskScript.myScript.Count_Prasaaurolophs){
@@ -224,10 +212,7 @@ public class DinoCollider_F : MonoBehaviour
 				ScoreInGame += 100;
 				Count_Ankylosaurus++;
 
-				Obj.rigidbody.AddForce (new Vector3 (
-					DinoCtrl_F.myScript.DinoMovement.x,
-					DinoCtrl_F.myScript.DinoMovement.y,
-					DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+				Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 				if(ForestTaskScript.myScript.Count_Ankylosaurus > 0 &&
 				   Count_Ankylosaurus <= ForestTaskScript.myScript.Count_Ankylosaurus){
@@ -266,10 +251,7 @@ public class DinoCollider_F : MonoBehaviour
 				ScoreInGame += 100;
 				Count_Stegosaurus++;
 				
-				Obj.rigidbody.AddForce (new Vector3 (
-					DinoCtrl_F.myScript.DinoMovement.x,
-					DinoCtrl_F.myScript.DinoMovement.y,
-					DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+				Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 				if(ForestTaskScript.myScript.Count_Stegosaurus > 0 &&
 				   Count_Stegosaurus <= ForestTaskScript.myScript.Count_Stegosaurus){
@@ -308,10 +290,7 @@ public class DinoCollider_F : MonoBehaviour
 				ScoreInGame += 100;
 				Count_Apatosaurus++;
 				
-				Obj.rigidbody.AddForce (new Vector3 (
-					DinoCtrl_F.myScript.DinoMovement.x,
-					DinoCtrl_F.myScript.DinoMovement.y,
-					DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+				Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 				if(ForestTaskScript.myScript.Count_Apatosaurus > 0 &&
 				   Count_Apatosaurus <= ForestTaskScript.myScript.Count_Apatosaurus){
@@ -333,10 +312,7 @@ public class DinoCollider_F : MonoBehaviour
 			ScoreInGame += 100;
 			Count_Bear++;
 			
-			Obj.rigidbody.AddForce (new Vector3 (
-				DinoCtrl_F.myScript.DinoMovement.x,
-				DinoCtrl_F.myScript.DinoMovement.y,
-				DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+			Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 			if(ForestTaskScript.myScript.Count_Bear > 0 &&
 			   Count_Bear <= ForestTaskScript.myScript.Count_Bear){
@@ -355,10 +331,7 @@ public class DinoCollider_F : MonoBehaviour
 			ScoreInGame += 100;
 			Count_Cow++;
 			
-			Obj.rigidbody.AddForce (new Vector3 (
-				DinoCtrl_F.myScript.DinoMovement.x,
-				DinoCtrl_F.myScript.DinoMovement.y,
-				DinoCtrl_F.myScript.DinoMovement.z) * 30f);
+			Obj.rigidbody.AddForce (DinoCtrl_F.myScript.DinoMovement * 30f);
 
 			if(ForestTaskScript.myScript.Count_Cow > 0 &&
 			   Count_Cow <= ForestTaskScript.myScript.Count_Cow){
@@ -403,9 +376,7 @@ public class DinoCollider_F : MonoBehaviour
 		obj.tag = "SecondHit";
 		
 		obj.GetComponent <Rigidbody> ().AddForce (
-			new Vector3 (DinoCtrl_F.myScript.DinoMovement.x,
-				DinoCtrl_F.myScript.DinoMovement.y,
-				DinoCtrl_F.myScript.DinoMovement.z) * speed);
+			DinoCtrl_F.myScript.DinoMovement * speed);
 		
 		// A later hit then sees no Rigidbody again but is still ignored because of the tag.
 		Destroy (obj.GetComponent <Rigidbody> (), 3);

@@ -58,7 +58,7 @@ public class DinoController : MonoBehaviour {
 
 		// Moves the parent of the selected dino to the spawn point for the current level; dinooss
 		// needs at least as many entries as there are levels.
-		MyDino [DinoCount].transform.parent.transform.position = new Vector3 (dinooss [PlayerPrefs.GetInt (MyGameprefs.Current1Level) - 1].x, dinooss [PlayerPrefs.GetInt (MyGameprefs.Current1Level) - 1].y, dinooss [PlayerPrefs.GetInt (MyGameprefs.Current1Level) - 1].z);
+		MyDino [DinoCount].transform.parent.transform.position = dinooss [current - 1];
 		// Joystick is found by name here and must exist before UpdateJoystickPos runs on the next
 		// line.
 		Joystick = GameObject.Find ("Joystick");
@@ -309,7 +309,7 @@ public class DinoController : MonoBehaviour {
 	public static void UpdateJoystickPos()
 	{
 		if (PlayerPrefs.GetInt (MyGameprefs.LeftHandControls) == 0)
-			Joystick.transform.position = new Vector3 (0, 0, 0);
+			Joystick.transform.position = Vector3.zero;
 		else
 			Joystick.transform.position = new Vector3 (1005f, 20f, 0);
 	}
