@@ -39,8 +39,8 @@ public class Loading_RS : MonoBehaviour {
 	/// Scales the inset by the ratio to the 1280x800 build size, e.g. a 640 wide texture on a 1920
 	/// wide screen gets 960 pixels.
 	/// </summary>
-	void GuiTextureResizer(GUITexture guiTextureName, float textureWidth, float textureHeight) {
-		guiTextureName.pixelInset = new Rect(0f, 0f, 
+	void GuiTextureResizer(GUITexture guiTexture, float textureWidth, float textureHeight) {
+		guiTexture.pixelInset = new Rect(0f, 0f, 
 		                                     Screen.width * (textureWidth / buildTextureWidth), 
 		                                     Screen.height * (textureHeight / buildTextureHeight));
 	}

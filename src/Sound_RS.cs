@@ -44,11 +44,11 @@ public class Sound_RS : MonoBehaviour {
 	 
 		if (Input.GetMouseButtonDown (0)) {
 			
-			MovementControl(Input.mousePosition);
+			SoundBtnDown(Input.mousePosition);
 		}
 		if(Input.GetMouseButtonUp (0)){
 			
-			MovementControl2 (Input.mousePosition);
+			SoundBtnUp (Input.mousePosition);
 			
 		}
     }
@@ -71,13 +71,13 @@ public class Sound_RS : MonoBehaviour {
 
 	}
 
-	void MovementControl (Vector2 position) {
+	void SoundBtnDown (Vector2 position) {
 		if (Sound_Btn.GetScreenRect().Contains(position)) {
 			Is_SoundBtn = true;
 		}
 	}
 	
-	void MovementControl2 (Vector2 position) {
+	void SoundBtnUp (Vector2 position) {
 		
         // A toggle needs both press and release inside the button, so dragging off cancels it.
         if (Sound_Btn.GetScreenRect().Contains(position) && Is_SoundBtn)

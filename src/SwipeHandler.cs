@@ -15,7 +15,7 @@ public class SwipeHandler : MonoBehaviour {
 
     Vector3 offset = Vector3.zero;
     Vector3 currentStartPosition = Vector3.zero;
-    Vector3 curScreenPoint = Vector3.zero;
+    Vector3 dragMovement = Vector3.zero;
     void Start () {
         // Pan speed scales with zoom, so a drag covers a similar share of the view. For example,
         // size 100 gives 2 here. After any zoom button press the factor becomes 0.03.
@@ -56,16 +56,16 @@ public class SwipeHandler : MonoBehaviour {
             // accumulated movement.
             currentStartPosition = bigMapView.transform.position;
             offset = bigMapView.transform.position;
-            curScreenPoint = Vector3.zero;
+            dragMovement = Vector3.zero;
         }
         if (GamePlayScript.dragBegin)
         {
 
             // Mouse X maps to world X and Mouse Y to world Z, both negated. The camera height
             // never changes.
-            curScreenPoint += new Vector3 (-Input.GetAxis ("Mouse X"), 0, -Input.GetAxis ("Mouse Y")) * SwipeSpeed;
+            dragMovement += new Vector3 (-Input.GetAxis ("Mouse X"), 0, -Input.GetAxis ("Mouse Y")) * SwipeSpeed;
 
-            Vector3 curPosition = offset + curScreenPoint;
+            Vector3 curPosition = offset + dragMovement;
 
             bigMapView.transform.position = curPosition;
         }

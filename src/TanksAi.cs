@@ -40,7 +40,7 @@ public class TanksAi : MonoBehaviour
 
 	public GameObject Nextmission;
 
-	Vector3 targetPosition;
+	Vector3 firePosition;
 	Vector3 direction ;
 	public bool IsFixedPostion = false;
 	bool DinoVisible;
@@ -119,9 +119,9 @@ public class TanksAi : MonoBehaviour
 
 			if (HasGun == true) {
 
-				targetPosition = firepoint.transform.position;
+				firePosition = firepoint.transform.position;
 				direction = firepoint.transform.forward;
-				Ray ray = new Ray (targetPosition, direction);
+				Ray ray = new Ray (firePosition, direction);
 				RaycastHit hit;
 
 				// The ray reaches 30 less than the start distance, for example 150 for 180. If
